@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+using Ookii.Dialogs.Wpf;
+
+namespace Six.Updater.Controls
+{
+    /// <summary>
+    /// Interaction logic for RepoManager.xaml
+    /// </summary>
+    public partial class RepoManagerWindow : Window
+    {
+        public RepoManagerWindow()
+        {
+            // Loads the XAML, which creates the hosted RepoManagerControl named repoManager.
+            InitializeComponent();
+        }
+    }
+}

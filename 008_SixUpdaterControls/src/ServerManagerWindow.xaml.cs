@@ -1,0 +1,16 @@
+using System.Windows;
+
+namespace Six.Updater.Controls
+{
+    /// <summary>
+    /// Interaction logic for ServerManager.xaml
+    /// </summary>
+    public partial class ServerManagerWindow : Window
+    {
+        public ServerManagerWindow()
+        {
+            // Builds the window from its XAML, which holds only an empty grid.
+            InitializeComponent();            
+        }
+    }
+}
