@@ -33,15 +33,14 @@ namespace Six.Ironruby
         static String STR_TYPE_INIT = "Probably missing, wrong version or corrupted UIAutomationCore.dll, check out: "
             + "http://wiki.example/wagn/Six_Updater+FAQ#Crash%20on%20startup%20Cannot%20load%20UIAutomationCore.dll";
         static String STR_BAD_IMAGE_FORMAT = "Probably corrupted or missing System Files. Please try running: 'sfc /scannow' from "
-            + "an Administrator command prompt. And retry.\\nIf still issues, try reinstalling the .NET 4.0 framework";
+            + "an Administrator command prompt. And retry.\nIf still issues, try reinstalling the .NET 4.0 framework";
         static String STR_REINSTALL = "Probably corrupted or missing Six Updater files. Please try reinstalling the software "
             + "(Uninstall, completely delete all Six Updater traces (files, folders and shortcuts) then install the latest "
             + "available version), and try again.";
         /// <summary>
-        /// The backslash is escaped twice, so the dialog shows a literal "\n" here rather than a
-        /// line break.
+        /// The .NET framework advice follows the reinstall advice on a line of its own.
         /// </summary>
-        static String STR_CORRUPT = STR_REINSTALL + "\\nOr possibly corrupt .NET framework 4 - try uninstalling it, reinstalling "
+        static String STR_CORRUPT = STR_REINSTALL + "\nOr possibly corrupt .NET framework 4 - try uninstalling it, reinstalling "
             + "the latest version, running all windows updates and restart.";
         /// <summary>
         /// Missing files get the same advice as corrupt installs: reinstall the software or the

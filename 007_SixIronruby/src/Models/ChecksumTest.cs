@@ -1,6 +1,5 @@
 using ReactiveUI;
 using System.Windows;
-using Six.Ironruby.Utils;
 
 
 namespace Six.Ironruby.Models

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Windows.Threading;
 using System.ComponentModel;
 using ReactiveUI;
-using Six.Ironruby.Utils;
 
 namespace Six.Ironruby.Models
 {

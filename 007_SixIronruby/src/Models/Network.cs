@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Net.NetworkInformation;
-using Serfs.Wow;
 using System.Security.Principal;
 using System.IO.Compression;
 using IREmbeddedApp;

@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using System.Collections.ObjectModel;
 using Microsoft.Scripting.Runtime;
 using IronRuby.Builtins;
-using Serfs.IO;
-using IRBridge;
 using ReactiveUI;
 
 namespace Six.Ironruby.Models

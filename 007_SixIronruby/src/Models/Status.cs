@@ -1,7 +1,6 @@
 using System;
 using ReactiveUI;
 using System.Windows;
-using Six.Ironruby.Utils;
 
 
 namespace Six.Ironruby.Models

@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using ReactiveUI;
 using System.Windows;
-using Six.Ironruby.Utils;
 
 
 namespace Six.Ironruby.Models

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using ReactiveUI;
 using System.Windows;
-using Six.Ironruby.Utils;
 
 
 

@@ -15,7 +15,7 @@ namespace Six.Ironruby
     /// subscribed, then raises each event on that dispatcher, so UI listeners are never called from
     /// a worker thread.
     /// </summary>
-    public class MTObservableCollection<T> : ObservableCollection<T>
+    public class ThreadSafeObservableCollection<T> : ObservableCollection<T>
     {
     	/// <summary>
     	/// While true, per-item notifications are dropped; the bulk methods then raise a single
@@ -29,7 +29,7 @@ namespace Six.Ironruby
         /// </summary>
         private Dictionary<NotifyCollectionChangedEventHandler, CollectionChangedWrapperEventData> collectionChangedHandlers;
 
-        public MTObservableCollection() : base()
+        public ThreadSafeObservableCollection() : base()
         {
             collectionChangedHandlers = new Dictionary<NotifyCollectionChangedEventHandler, CollectionChangedWrapperEventData>();
         }
@@ -38,7 +38,7 @@ namespace Six.Ironruby
         /// The handler map is set up before Add runs, because Add fires OnCollectionChanged, which
         /// reads the map.
         /// </summary>
-        public MTObservableCollection(List<T> list) : base()
+        public ThreadSafeObservableCollection(List<T> list) : base()
         {
             collectionChangedHandlers = new Dictionary<NotifyCollectionChangedEventHandler, CollectionChangedWrapperEventData>();
 
