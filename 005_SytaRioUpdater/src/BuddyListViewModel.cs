@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using Caliburn.Micro;
 using System.Reactive.Linq;
 using ReactiveUI;
 using System.Reactive;
@@ -50,6 +49,8 @@ namespace SytaRio.Updater
         #region Action : Add / Remove Buddy
         public void AddBuddy()
         {
+            // Adds a buddy with the typed login; like RemBuddy, it asks no server.
+            Buddies.Add(new BuddyViewModel { Login = AddBuddyText });
         }
 
         public void RemBuddy()
@@ -80,7 +81,7 @@ namespace SytaRio.Updater
             // Add stays disabled until AddBuddyText holds at least one character; null and empty
             // both block it, but whitespace alone enables it.
             _AddBuddyCommand = new ReactiveCommand(CanAddBuddy);
-            // Each execution runs AddBuddy, which currently leaves the list unchanged.
+            // Each execution runs AddBuddy, which adds a buddy with the typed login.
             _AddBuddyCommand.Subscribe(x => AddBuddy());
 
             // Remove is enabled only while a friend is selected, so RemBuddy normally sees a
