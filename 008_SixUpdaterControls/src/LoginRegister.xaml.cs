@@ -10,6 +10,11 @@ namespace Six.Updater.Controls
 	public partial class LoginRegister : UserControl
 	{
 		/// <summary>
+		/// Raised by the control's button; its binding runs RetrieveApiKeyCommand_Executed.
+		/// </summary>
+		public static readonly RoutedCommand RetrieveApiKeyCommand = new RoutedCommand("RetrieveApiKey", typeof(LoginRegister));
+
+		/// <summary>
 		/// Instantiates a new instance of this class
 		/// </summary>
 		public LoginRegister()

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Six.Ironruby.Extensions;
 using Six.Ironruby.Models;
 using System.Windows;
 

@@ -1,12 +1,10 @@
-using Six.Ironruby.Extensions;
-using Six.Ironruby.Libs;
 using Six.Ironruby.Models;
 using System;
 using System.Collections.ObjectModel;
 
 namespace Six.Updater.Controls.ActionsGrid
 {
-    public class ActionsGridViewModel : BaseModelBase
+    public class ActionsGridViewModel : BaseModel
     {
         private bool _isReadOnly;
         private object _settings;

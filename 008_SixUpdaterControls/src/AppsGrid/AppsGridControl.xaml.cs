@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Six.Ironruby.Extensions;
 using Six.Ironruby.Models;
 
 namespace Six.Updater.Controls.AppsGrid

@@ -1,10 +1,9 @@
-using Six.Ironruby.Libs;
 using Six.Ironruby.Models;
 using System.Collections.ObjectModel;
 
 namespace Six.Updater.Controls.AppsGrid
 {
-    public class AppsGridViewModel : BaseModelBase
+    public class AppsGridViewModel : BaseModel
     {
         private bool _isReadOnly;
         private object _settings;

@@ -3,7 +3,7 @@ using Six.Ironruby.Models;
 
 namespace Six.Updater.Controls.GamesGrid
 {
-    public class GamesGridViewModel : BaseModelBase
+    public class GamesGridViewModel : BaseModel
     {
         private bool _isReadOnly;
         /// <summary>

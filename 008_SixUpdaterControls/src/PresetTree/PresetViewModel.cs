@@ -49,18 +49,14 @@ namespace Six.Updater.Controls.PresetTree
 		protected override void LoadChildren()
 		{
 
-			Six.Ironruby.Models.Action ac = new Six.Ironruby.Models.Action();
-			ac.name = "TestAction1";
-			base.Children.Add(new ActionViewModel(ac, this));
+			if (this.Data.action != null)
+				base.Children.Add(new ActionViewModel(this.Data.action, this));
 
+			if (this.Data.appsetting != null)
+				base.Children.Add(new ProfileViewModel(this.Data.appsetting, this));
 
-			Six.Ironruby.Models.Appsetting ap = new Six.Ironruby.Models.Appsetting();
-			ap.name = "TestProfile1";
-			base.Children.Add(new ProfileViewModel(ap, this));
-
-			Six.Ironruby.Models.Queryserver s = new Six.Ironruby.Models.Queryserver();
-			s.name = "TestServer1";
-			base.Children.Add(new ServerViewModel(s, this));
+			if (this.Data.queryserver != null)
+				base.Children.Add(new ServerViewModel(this.Data.queryserver, this));
 
 			foreach (Six.Ironruby.Models.Mod mod in this.Data.mods)
 			{

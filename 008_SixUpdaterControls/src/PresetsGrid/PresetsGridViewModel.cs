@@ -1,13 +1,10 @@
 using System.Collections.ObjectModel;
 using Six.Ironruby;
-using Six.Ironruby.Common;
-using Six.Ironruby.Commands;
 using Six.Ironruby.Models ;
-using Six.SelfUpdater;
 
 namespace Six.Updater.Controls.PresetsGrid
 {
-    public class PresetsGridViewModel : BaseModelBase
+    public class PresetsGridViewModel : BaseModel
     {
         bool _isReadOnly = false;
         /// <summary>

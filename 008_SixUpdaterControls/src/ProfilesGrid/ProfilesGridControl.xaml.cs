@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Six.Ironruby.Models ;
-using Six.SelfUpdater ;
 
 
 namespace Six.Updater.Controls.ProfilesGrid

@@ -1,4 +1,3 @@
-using Six.Ironruby.Controllers;
 using Six.Ironruby.Models;
 using System.Collections.ObjectModel;
 
@@ -8,7 +7,7 @@ namespace Six.Updater.Controls.ProfilesGrid
     /// Backs a profiles grid; an instance made with the parameterless constructor has a null
     /// ItemsSource until one is assigned.
     /// </summary>
-    public class ProfilesGridViewModel : BaseModelBase
+    public class ProfilesGridViewModel : BaseModel
     {
         public ObservableCollection<Appsetting> ItemsSource { get; set; }
 

@@ -7,7 +7,7 @@ namespace Six.Updater.Controls.ServerAppsGrid
     /// ItemsSource raises no change event, so replacing the collection after binding does not reach
     /// the grid; adding to it does.
     /// </summary>
-    public class ServerAppsGridViewModel : BaseModelBase
+    public class ServerAppsGridViewModel : BaseModel
     {
         public ObservableCollection<ServerApp> ItemsSource { get; set; }
 

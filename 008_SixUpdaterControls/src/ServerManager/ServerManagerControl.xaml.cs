@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Timers;
 using CountryFlag;
-using Ookii.Dialogs.Wpf;
 
 namespace Six.Updater.Controls.ServerManager
 {

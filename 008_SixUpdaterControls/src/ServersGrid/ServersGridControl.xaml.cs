@@ -1,8 +1,5 @@
 using Microsoft.Win32;
-using Ookii.Dialogs.Wpf;
-using Six.Ironruby.Controllers;
 using Six.Ironruby.Models;
-using Six.Updater.Controls.UpdaterLogsDataGrid;
 using System.Windows;
 using System.Windows.Controls;
 
