@@ -3,7 +3,7 @@ using System.Windows;
 
 namespace ZenreRix
 {
-  public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
+  public partial class MainWindow : System.Windows.Controls.Ribbon.RibbonWindow
   {
     /// <summary>
     /// Set only by the Closed handler and never reset, so true means this window instance cannot be
