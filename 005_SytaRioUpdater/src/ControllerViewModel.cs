@@ -156,7 +156,7 @@ namespace SytaRio.Updater
 			// SyncReallyEnabled is true only while both SyncEnabled and SwitchEnabled are true,
 			// and it reads false until the first values arrive. Its getter reads
 			// _SyncReallyEnabled.Value.
-			this
+			_SyncReallyEnabled = this
 				.WhenAny(x => x.SyncEnabled, x => x.SwitchEnabled, (sync, sw) => sync.Value && sw.Value)
 				.ToProperty(this, x => x.SyncReallyEnabled, false);
 			// The sync command can execute only under that combined condition, so turning off
