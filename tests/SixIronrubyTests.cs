@@ -88,6 +88,25 @@ public class ThreadSafeObservableCollectionTests
 
         Assert.Equal(Enumerable.Repeat(NotifyCollectionChangedAction.Reset, 3), events);
     }
+
+    [Fact]
+    public void HandlersSubscribedFromTwoThreadsAtOnceAreAllKept()
+    {
+        var list = new ThreadSafeObservableCollection<int>();
+        var calls = new int[40000];
+        System.Threading.Tasks.Parallel.For(0, 2, t =>
+        {
+            for (int i = t; i < calls.Length; i += 2)
+            {
+                int handler = i;
+                list.CollectionChanged += (s, e) => calls[handler]++;
+            }
+        });
+
+        list.Add(1);
+
+        Assert.All(calls, count => Assert.Equal(1, count));
+    }
 }
 
 public class ModelTests

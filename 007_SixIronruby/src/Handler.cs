@@ -129,7 +129,7 @@ namespace Six.Ironruby
             
         // Task Exception Handler
         public static void UnobservedTaskExceptionEventHandler(Object sender, UnobservedTaskExceptionEventArgs e) {
-                String message = InternalHandler(e.Exception);
+                String message = InternalHandler(e.Exception.Flatten().InnerException);
                 bool forward = true;
 
                 // Any non-null result marks the exception observed, so the task runtime does not

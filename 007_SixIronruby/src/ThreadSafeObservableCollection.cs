@@ -51,8 +51,12 @@ namespace Six.Ironruby
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
         {
             // Takes a snapshot so that handlers can subscribe or unsubscribe during dispatch
-            // without breaking the loop.
-            var handlers = collectionChangedHandlers.ToArray();
+            // without breaking the loop; the map is locked, as other threads subscribe meanwhile.
+            KeyValuePair<NotifyCollectionChangedEventHandler, CollectionChangedWrapperEventData>[] handlers;
+            lock (collectionChangedHandlers)
+            {
+                handlers = collectionChangedHandlers.ToArray();
+            }
 
             if (!deferNotification)
             {
@@ -88,12 +92,18 @@ namespace Six.Ironruby
             {
                 // Returns null when the subscribing thread has no dispatcher.
                 var dispatcher = Dispatcher.FromThread(Thread.CurrentThread);
-                collectionChangedHandlers.Add(value, new CollectionChangedWrapperEventData(dispatcher, args => value(this, args)));
+                lock (collectionChangedHandlers)
+                {
+                    collectionChangedHandlers.Add(value, new CollectionChangedWrapperEventData(dispatcher, args => value(this, args)));
+                }
             }
             remove
             {
                 // Removing a delegate that was never added does nothing.
-                collectionChangedHandlers.Remove(value);
+                lock (collectionChangedHandlers)
+                {
+                    collectionChangedHandlers.Remove(value);
+                }
             }
         }
 
