@@ -1,4 +1,4 @@
-# Entry script of the launchers 001-004, embedded in each as Applications/<its name>.rb: it stands for the Ruby application, which is not part of this code, and prints what the launcher hands it.
+# Entry script of the four launchers (SixArmaBuilder, SixZsync, SixUpdater, TorroRix), embedded in each as Applications/<its name>.rb: it stands for the Ruby application, which is not part of this code, and prints what the launcher hands it.
 puts File.basename(__FILE__)
 puts "ARGV #{ARGV.inspect}"
 puts "NATIVE #{NATIVE}"

@@ -8,18 +8,18 @@ using Xunit;
 public class LauncherTests
 {
     [Theory]
-    [InlineData("001_SixArmaBuilder", "SixArmaBuilder", "six-arma-builder.rb")]
-    [InlineData("002_SixZsync", "SixZsync", "six-zsync.rb")]
-    [InlineData("003_SixUpdater", "SixUpdater", "six-updater.rb")]
-    [InlineData("004_TorroRix", "TorroRix", "torrorix.rb")]
-    public void ALauncherRunsItsScriptWithTheArgumentsAndConstants(string folder, string program, string script)
+    [InlineData("SixArmaBuilder", "six-arma-builder.rb")]
+    [InlineData("SixZsync", "six-zsync.rb")]
+    [InlineData("SixUpdater", "six-updater.rb")]
+    [InlineData("TorroRix", "torrorix.rb")]
+    public void ALauncherRunsItsScriptWithTheArgumentsAndConstants(string program, string script)
     {
         string root = AppDomain.CurrentDomain.BaseDirectory;
         while (!File.Exists(Path.Combine(root, "Six.slnx")))
         {
             root = Path.GetDirectoryName(root.TrimEnd('/'));
         }
-        string exe = Path.Combine(root, folder, "bin", "Debug", "net48", program + ".exe");
+        string exe = Path.Combine(root, program, "bin", "Debug", "net48", program + ".exe");
         var start = new ProcessStartInfo("mono", "\"" + exe + "\" --one two")
         {
             UseShellExecute = false,
