@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace Six.Updater.Controls
 {
     /// <summary>
-    /// Interaction logic for RepoManager.xaml
+    /// Interaction logic for RepoManagerWindow.xaml
     /// </summary>
     public partial class RepoManagerWindow : Window
     {

@@ -3,7 +3,7 @@ using System.Windows;
 namespace Six.Updater.Controls
 {
     /// <summary>
-    /// Interaction logic for ServerManager.xaml
+    /// Interaction logic for ServerManagerWindow.xaml
     /// </summary>
     public partial class ServerManagerWindow : Window
     {
