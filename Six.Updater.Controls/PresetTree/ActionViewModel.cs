@@ -5,20 +5,20 @@ namespace Six.Updater.Controls.PresetTree
 {
 	public class ActionViewModel : TreeViewItemViewModel
 	{
-		readonly Six.Ironruby.Models.Action _state;
+		readonly Six.Ironruby.Models.Action _action;
 		/// <summary>
 		/// Passing true makes the item show an expander, though LoadChildren adds nothing.
 		/// </summary>
-		public ActionViewModel(Six.Ironruby.Models.Action state, PresetViewModel parentRegion)
-			: base(parentRegion, true)
+		public ActionViewModel(Six.Ironruby.Models.Action action, PresetViewModel parentPreset)
+			: base(parentPreset, true)
 		{
-			_state = state;
+			_action = action;
 		}
 		public string Name
 		{
 			get
 			{
-				return _state.name;
+				return _action.name;
 			}
 		}
 

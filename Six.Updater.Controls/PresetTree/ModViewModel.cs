@@ -4,20 +4,20 @@ namespace Six.Updater.Controls.PresetTree
 {
 	public class ModViewModel : TreeViewItemViewModel
 	{
-		readonly Mod _state;
+		readonly Mod _mod;
 		/// <summary>
 		/// Lazy children, but LoadChildren adds none, so expanding leaves it empty.
 		/// </summary>
-		public ModViewModel(Mod state, PresetViewModel parentRegion)
-			: base(parentRegion, true)
+		public ModViewModel(Mod mod, PresetViewModel parentPreset)
+			: base(parentPreset, true)
 		{
-			_state = state;
+			_mod = mod;
 		}
 		public string Name
 		{
 			get
 			{
-				return _state.name;
+				return _mod.name;
 			}
 		}
 

@@ -8,7 +8,7 @@ namespace Six.Updater.Controls.PresetTree
 	{
 		#region Fields
 
-		readonly ReadOnlyCollection<PresetViewModel> _regions;
+		readonly ReadOnlyCollection<PresetViewModel> _presets;
 
 		#endregion // Fields
 
@@ -17,10 +17,10 @@ namespace Six.Updater.Controls.PresetTree
 		/// Each preset is wrapped once here; the list is fixed, so later changes to the source are
 		/// not reflected.
 		/// </summary>
-		public PresetTreeViewModel(Sixconfig[] regions)
+		public PresetTreeViewModel(Sixconfig[] presets)
 		{
-			_regions = new ReadOnlyCollection<PresetViewModel>(
-				(from region in regions select new PresetViewModel(region))
+			_presets = new ReadOnlyCollection<PresetViewModel>(
+				(from preset in presets select new PresetViewModel(preset))
 				.ToList());
 		}
 
@@ -28,23 +28,23 @@ namespace Six.Updater.Controls.PresetTree
 		/// Takes a snapshot: items added to the observable collection afterwards never appear in
 		/// the tree.
 		/// </summary>
-		public PresetTreeViewModel(ObservableCollection<Sixconfig> regions)
+		public PresetTreeViewModel(ObservableCollection<Sixconfig> presets)
 		{
-			_regions = new ReadOnlyCollection<PresetViewModel>(
-				(from region in regions select new PresetViewModel(region))
+			_presets = new ReadOnlyCollection<PresetViewModel>(
+				(from preset in presets select new PresetViewModel(preset))
 				.ToList());
 		}
 		#endregion // Constructor
 
-		#region Regions
+		#region ItemsSource
 		public ReadOnlyCollection<PresetViewModel> ItemsSource
 		{
 			get
 			{
-				return _regions;
+				return _presets;
 			}
 		}
-		#endregion // Regions
+		#endregion // ItemsSource
 
 	}
 

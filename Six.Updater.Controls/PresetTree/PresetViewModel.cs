@@ -6,14 +6,14 @@ namespace Six.Updater.Controls.PresetTree
 	public class PresetViewModel : TreeViewItemViewModel
 	{
 		#region Data
-		readonly Sixconfig _region;
+		readonly Sixconfig _preset;
 		#endregion // Data
 
 		public Sixconfig Data
 		{
 			get
 			{
-				return _region;
+				return _preset;
 			}
 
 		}
@@ -23,10 +23,10 @@ namespace Six.Updater.Controls.PresetTree
 		/// <summary>
 		/// Presets are roots (no parent) and load their children only on first expansion.
 		/// </summary>
-		public PresetViewModel(Sixconfig region)
+		public PresetViewModel(Sixconfig preset)
 			: base(null, true)
 		{
-			_region = region;
+			_preset = preset;
 		}
 		#endregion // Constructor
 

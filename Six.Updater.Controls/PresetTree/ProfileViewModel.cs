@@ -3,21 +3,21 @@ namespace Six.Updater.Controls.PresetTree
 {
 	public class ProfileViewModel : TreeViewItemViewModel
 	{
-		readonly Appsetting _state;
+		readonly Appsetting _profile;
 
 		/// <summary>
 		/// Created by PresetViewModel.LoadChildren; expanding this node yields no children.
 		/// </summary>
-		public ProfileViewModel(Appsetting state, PresetViewModel parentRegion)
-			: base(parentRegion, true)
+		public ProfileViewModel(Appsetting profile, PresetViewModel parentPreset)
+			: base(parentPreset, true)
 		{
-			_state = state;
+			_profile = profile;
 		}
 		public string Name
 		{
 			get
 			{
-				return _state.name;
+				return _profile.name;
 			}
 		}
 

@@ -4,20 +4,20 @@ namespace Six.Updater.Controls.PresetTree
 {
 	public class ServerViewModel : TreeViewItemViewModel
 	{
-		readonly Queryserver _state;
+		readonly Queryserver _server;
 		/// <summary>
 		/// The parent is always a preset; the server node's children stay empty.
 		/// </summary>
-		public ServerViewModel(Queryserver state, PresetViewModel parentRegion)
-			: base(parentRegion, true)
+		public ServerViewModel(Queryserver server, PresetViewModel parentPreset)
+			: base(parentPreset, true)
 		{
-			_state = state;
+			_server = server;
 		}
 		public string Name
 		{
 			get
 			{
-				return _state.name;
+				return _server.name;
 			}
 		}
 
