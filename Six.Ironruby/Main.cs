@@ -36,7 +36,6 @@ namespace Six.Ironruby
         /// on $base_path, ARGV or the search paths.
         /// </summary>
         public static void PrepareRuby(bool debug, bool trace) {
-            var e = Main.REngine;
             var scope = Main.RScope;
             var paths = new List<string>();
 
@@ -68,7 +67,7 @@ namespace Six.Ironruby
             paths.Add(dll_dir);
             paths.Add(".");
 
-            e.SetSearchPaths(paths);
+            Main.REngine.SetSearchPaths(paths);
 
             scope.SetVariable("debug", debug);
             scope.SetVariable("trace", trace);
@@ -132,9 +131,7 @@ namespace Six.Ironruby
         }
 
         public static void RunRuby(String code) {
-            ScriptEngine Re = Main.REngine;
-            ScriptScope s = Main.RScope;
-            Re.Execute(code, s);
+            Main.REngine.Execute(code, Main.RScope);
         }
     }
 }

@@ -22,8 +22,8 @@ namespace TorroRix
 
             // The entry assembly's name is taken as the assembly whose "Applications" folder gets
             // mounted.
-            var serverInfo = app.AddAssembly(Assembly.GetEntryAssembly().GetName().Name);
-            serverInfo.Mount("Applications");
+            var assembly = app.AddAssembly(Assembly.GetEntryAssembly().GetName().Name);
+            assembly.Mount("Applications");
 
             app.Run("torrorix.rb", args);
         }

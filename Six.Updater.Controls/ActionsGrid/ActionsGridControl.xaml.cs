@@ -20,8 +20,7 @@ namespace Six.Updater.Controls.ActionsGrid
             InitializeComponent();
 
             // Set datacontext
-            var list = new ActionsGridViewModel();
-            DataContext = list;
+            DataContext = new ActionsGridViewModel();
         }
 
         /// <summary>

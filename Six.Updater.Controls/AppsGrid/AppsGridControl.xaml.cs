@@ -19,8 +19,7 @@ namespace Six.Updater.Controls.AppsGrid
             InitializeComponent();
 
             // Set datacontext.
-            var list = new AppsGridViewModel();
-            DataContext = list;
+            DataContext = new AppsGridViewModel();
         }
 
         /// <summary>

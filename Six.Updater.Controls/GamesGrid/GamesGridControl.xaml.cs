@@ -17,8 +17,7 @@ namespace Six.Updater.Controls.GamesGrid
             InitializeComponent();
             // With the parameterless view model, ItemsSource stays null, so the grid and count
             // line show nothing.
-            var game = new GamesGridViewModel();
-            DataContext = game;
+            DataContext = new GamesGridViewModel();
         }
 
         public bool IsReadOnly

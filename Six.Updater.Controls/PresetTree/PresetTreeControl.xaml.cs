@@ -21,10 +21,9 @@ namespace Six.Updater.Controls.PresetTree
 			// bind to the ViewModels by setting the 
 			// DataContext, which propagates down 
 			// the element tree.
-			PresetTreeViewModel treeview = new PresetTreeViewModel(list);
 			// Setting DataContext after building the view model lets the tree bind its ItemsSource
 			// to the two presets above.
-			this.DataContext = treeview;
+			this.DataContext = new PresetTreeViewModel(list);
 		}
 	}
 }

@@ -25,10 +25,9 @@ namespace Six.Updater.Controls.PresetsGrid
 		public PresetsGridControl() 
 		{
 			this.InitializeComponent() ;
-			PresetsGridViewModel vm = new PresetsGridViewModel();
 			// The view model is created here so the XAML bindings have a source from construction
 			// on.
-			this.DataContext = vm ;
+			this.DataContext = new PresetsGridViewModel() ;
 		}
 		public bool IsReadOnly
 		{

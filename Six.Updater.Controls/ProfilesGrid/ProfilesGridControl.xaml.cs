@@ -25,8 +25,7 @@ namespace Six.Updater.Controls.ProfilesGrid
 		public ProfilesGridControl() 
 		{
 			this.InitializeComponent() ;
-			ProfilesGridViewModel vm = new ProfilesGridViewModel();
-			this.DataContext = vm ;
+			this.DataContext = new ProfilesGridViewModel() ;
 		}
 		public bool IsReadOnly
 		{

@@ -21,8 +21,7 @@ namespace Six.Updater.Controls.ServerAppsGrid
             InitializeComponent();
             // The view model gets no list, so ItemsSource stays null and the grid and count stay
             // empty until it is set.
-            ServerAppsGridViewModel vm = new ServerAppsGridViewModel();
-            this.DataContext = vm;
+            this.DataContext = new ServerAppsGridViewModel();
         }
 
         public bool IsReadOnly

@@ -19,8 +19,7 @@ namespace Six.Updater.Controls.ServersGrid
         {
             InitializeComponent();
             // Created without a list, so ItemsSource is null until assigned.
-            ServersGridViewModel vm = new ServersGridViewModel();
-            this.DataContext = vm;
+            this.DataContext = new ServersGridViewModel();
         }
 
         public bool IsReadOnly
