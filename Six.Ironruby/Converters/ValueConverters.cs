@@ -11,7 +11,7 @@ namespace Six.Ironruby.Converters
     /// </summary>
     public class ProtectionConverter : IValueConverter {
         private static ProtectionConverter _instance = new ProtectionConverter();
-        private static String[] units = new string[] { "FULL", "GOOD", "BAD", "BAD", "BAD", "NONE"};
+        private static String[] labels = new string[] { "FULL", "GOOD", "BAD", "BAD", "BAD", "NONE"};
         public static ProtectionConverter Instance {
             get { return _instance; }
         }
@@ -22,10 +22,10 @@ namespace Six.Ironruby.Converters
             }
             // Only a boxed int works here; any other type throws InvalidCastException.
             var val = (Int32) value;
-            if (val < 0 || val >= units.Count()) {
+            if (val < 0 || val >= labels.Count()) {
                 return default_return;
             }
-            return units[val];
+            return labels[val];
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
             throw new System.NotImplementedException();
@@ -38,7 +38,7 @@ namespace Six.Ironruby.Converters
         /// These colours follow the same index order as the ProtectionConverter labels, e.g. 5
         /// gives "Red" for "NONE".
         /// </summary>
-        private static String[] units = new string[] { "Green", "Yellow", "Orange", "Orange", "Orange", "Red" };
+        private static String[] colors = new string[] { "Green", "Yellow", "Orange", "Orange", "Orange", "Red" };
         public static ProtectionColorConverter Instance {
             get { return _instance; }
         }
@@ -48,10 +48,10 @@ namespace Six.Ironruby.Converters
                 return default_return;
             }
             var val = (Int32)value;
-            if (val < 0 || val >= units.Count()) {
+            if (val < 0 || val >= colors.Count()) {
                 return default_return;
             }
-            return units[val];
+            return colors[val];
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
             throw new System.NotImplementedException();
@@ -63,7 +63,7 @@ namespace Six.Ironruby.Converters
         /// <summary>
         /// Indexes 2 to 4 all count as "BAD" in the rating converters.
         /// </summary>
-        private static String[] units = new string[] {
+        private static String[] descriptions = new string[] {
                 "Signatures: v2, BattlEye: Enabled",
                 "Signatures: v2, BattlEye: Disabled",
                 "Signatures: v1, BattlEye: Disabled",
@@ -80,10 +80,10 @@ namespace Six.Ironruby.Converters
                 return default_return;
             }
             var val = (Int32)value;
-            if (val < 0 || val >= units.Count()) {
+            if (val < 0 || val >= descriptions.Count()) {
                 return default_return;
             }
-            return units[val];
+            return descriptions[val];
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
             throw new System.NotImplementedException();
@@ -154,7 +154,7 @@ namespace Six.Ironruby.Converters
             else {
                 try {
                     if ((string)values[0] == (string)values[1]) {
-                        return (string)values[0];
+                        return values[0];
                     }
                     else {
                         return values[0] + concat + values[1];
