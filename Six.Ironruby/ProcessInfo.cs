@@ -20,7 +20,7 @@ namespace Six.Ironruby
         /// until EnumWindows returns.
         /// </summary>
         [DllImport("user32", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern int EnumWindows(CallBack x, int y);
+        public static extern int EnumWindows(CallBack callback, int lParam);
 
         /// <summary>
         /// The buffer's capacity should be at least GetWindowTextLength plus one, to leave room for
